@@ -1,0 +1,33 @@
+// Stand-in for the VR platform's behaviours that the scene logics add to objects: use, motion and colour.
+using System;
+using System.Collections;
+using UnityEngine;
+
+namespace Varwin.Core.Behaviours.ConstructorLib
+{
+    public class InteractionBehaviour : MonoBehaviour
+    {
+    }
+
+    public class MotionBehaviour : MonoBehaviour
+    {
+        public void SetPosition(Vector3 position) => gameObject.position = position;
+
+        public IEnumerator MoveToCoordinatesAtSpeed(Vector3 position, float speed) => MoveAtSpeed(() => position, speed);
+
+        public IEnumerator MoveToObjectAtSpeed(Wrapper target, float speed) => MoveAtSpeed(() => target.GetGameObject().position, speed);
+
+        private IEnumerator MoveAtSpeed(Func<Vector3> target, float speed)
+        {
+            while (!gameObject.position.Equals(target()))
+            {
+                gameObject.position = Vector3.MoveTowards(gameObject.position, target(), speed * Engine.FrameTime);
+                yield return null;
+            }
+        }
+    }
+
+    public class VisualizationBehaviour : MonoBehaviour
+    {
+    }
+}
