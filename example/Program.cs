@@ -1,9 +1,13 @@
-// The host's part: places a scene's objects under the ids that its logic uses.
+// The host's part: places a scene's objects under the ids that its logic uses, starts the logic,
+// turns typed commands into what a user does in VR and prints what changed in the scene.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Varwin;
+using Varwin.Core.Behaviours.ConstructorLib;
 using Varwin.Public;
 using Varwin.Types;
 using Varwin.Types.BatteryMedium_6b4aaa7276834424b41d582531dee9b6;
@@ -27,26 +31,107 @@ namespace Example
 {
     public class Host
     {
-        private static readonly Dictionary<int, Action> scenes = new Dictionary<int, Action>
+        private static readonly Dictionary<int, (Action place, Type logic)> scenes = new Dictionary<int, (Action, Type)>
         {
-            [15] = Scene15,
-            [16] = Scene16,
-            [17] = Scene17,
+            [15] = (Scene15, null),
+            [16] = (Scene16, typeof(LogicOfScene16)),
+            [17] = (Scene17, typeof(LogicOfScene17)),
         };
 
         private readonly TextWriter output;
+        private Dictionary<int, (bool active, string text, Vector3 position, Color colour)> seen;
 
         public Host(int scene, TextWriter output)
         {
             this.output = output;
             Engine.Reset();
             Collection.Clear();
-            scenes[scene]();
+            Scene.Requested = null;
+            scenes[scene].place();
+            if (scenes[scene].logic != null)
+                new GameObject("logic").AddComponent(scenes[scene].logic);
+            seen = State();
+            Advance(5);
         }
+
+        public bool Ended => Scene.Requested != null;
 
         public static bool Has(int scene) => scenes.ContainsKey(scene);
 
-        public void Execute(string line) => output.WriteLine($"unknown command: {line}");
+        /// <summary>
+        /// Runs one command: wait S, use ID, press ID or move ID X Y Z.
+        /// </summary>
+        public void Execute(string line)
+        {
+            var words = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+            var numbers = words.Skip(1).Select(word => double.TryParse(word, NumberStyles.Float, CultureInfo.InvariantCulture, out var n) ? n : double.NaN).ToArray();
+            var command = $"{words.FirstOrDefault()} {numbers.Length}";
+            if (numbers.Contains(double.NaN) || !new[] { "wait 1", "use 1", "move 4" }.Contains(command))
+            {
+                output.WriteLine($"unknown command: {line}");
+                return;
+            }
+            if (command == "wait 1")
+            {
+                Advance((int)Math.Round(numbers[0] * Engine.FramesPerSecond));
+                return;
+            }
+            var target = int.TryParse(words[1], out var id) ? Collection.Get(id) : null;
+            if (target == null)
+            {
+                output.WriteLine($"unknown id: {words[1]}");
+                return;
+            }
+            if (command == "use 1")
+                target.GetBehaviour<InteractionBehaviour>().Use("hand");
+            else
+                target.GetGameObject().position = new Vector3((float)numbers[1], (float)numbers[2], (float)numbers[3]);
+            Advance(1);
+        }
+
+        /// <summary>
+        /// Lets that many frames pass, printing what is shown, hidden or written as it happens,
+        /// then where objects ended up and their colours.
+        /// </summary>
+        private void Advance(int frames)
+        {
+            var before = seen;
+            Report(false);
+            for (var frame = 0; frame < frames && !Ended; frame++)
+            {
+                Engine.Frame();
+                Report(false);
+            }
+            seen = before;
+            Report(true);
+            if (Ended)
+                output.WriteLine($"load scene {Scene.Requested}");
+        }
+
+        private void Report(bool where)
+        {
+            var now = State();
+            foreach (var (id, state) in now.Where(item => seen.ContainsKey(item.Key)))
+            {
+                var was = seen[id];
+                if (!where && state.active != was.active)
+                    output.WriteLine($"{(state.active ? "shown" : "hidden")} {id}");
+                if (!where && state.text != was.text)
+                    output.WriteLine($"text {id}: {state.text}");
+                if (where && !state.position.Equals(was.position))
+                    output.WriteLine($"moved {id}: {state.position}");
+                if (where && !state.colour.Equals(was.colour))
+                    output.WriteLine($"colour {id}: {state.colour}");
+            }
+            seen = now;
+        }
+
+        private static Dictionary<int, (bool active, string text, Vector3 position, Color colour)> State() =>
+            Collection.Items.ToDictionary(item => item.Key, item =>
+            {
+                var gameObject = item.Value.GetGameObject();
+                return (gameObject.activeSelf, (item.Value as TextWrapper)?.Text, gameObject.position, gameObject.color);
+            });
 
         private static void Scene15()
         {
@@ -71,9 +156,13 @@ namespace Example
 
         private static void Scene16()
         {
-            Place<ObjectWrapper>(true, 71);
+            Place<PlayerWrapper>(true, 2);
+            Place<ObjectWrapper>(true, 5, 7, 9, 11, 13, 15, 71);
+            Place<ZoneWrapper, Zone>(17, 5, 0, 5);
+            Place<TextWrapper>(true, 18);
             Place<Tree1Wrapper, VarwinObject>(201, parent: 71, active: false);
             Place<Tree1Wrapper, VarwinObject>(202, parent: 71, active: false);
+            Place<ObjectWrapper>(false, 73);
         }
 
         private static void Scene17()
@@ -103,7 +192,7 @@ namespace Example
             }
             var host = new Host(scene, System.Console.Out);
             string line;
-            while ((line = System.Console.ReadLine()) != null)
+            while (!host.Ended && (line = System.Console.ReadLine()) != null)
                 host.Execute(line);
             return 0;
         }

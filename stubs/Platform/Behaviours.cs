@@ -7,6 +7,9 @@ namespace Varwin.Core.Behaviours.ConstructorLib
 {
     public class InteractionBehaviour : MonoBehaviour
     {
+        public event Action<object, Wrapper> OnObjectUsed;
+
+        public void Use(object hand) => OnObjectUsed?.Invoke(hand, Collection.Of(gameObject));
     }
 
     public class MotionBehaviour : MonoBehaviour
