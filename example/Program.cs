@@ -33,7 +33,7 @@ namespace Example
     {
         private static readonly Dictionary<int, (Action place, Type logic)> scenes = new Dictionary<int, (Action, Type)>
         {
-            [15] = (Scene15, null),
+            [15] = (Scene15, typeof(LogicOfScene15)),
             [16] = (Scene16, typeof(LogicOfScene16)),
             [17] = (Scene17, typeof(LogicOfScene17)),
         };
@@ -48,8 +48,7 @@ namespace Example
             Collection.Clear();
             Scene.Requested = null;
             scenes[scene].place();
-            if (scenes[scene].logic != null)
-                new GameObject("logic").AddComponent(scenes[scene].logic);
+            new GameObject("logic").AddComponent(scenes[scene].logic);
             seen = State();
             Advance(5);
         }
@@ -66,7 +65,7 @@ namespace Example
             var words = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
             var numbers = words.Skip(1).Select(word => double.TryParse(word, NumberStyles.Float, CultureInfo.InvariantCulture, out var n) ? n : double.NaN).ToArray();
             var command = $"{words.FirstOrDefault()} {numbers.Length}";
-            if (numbers.Contains(double.NaN) || !new[] { "wait 1", "use 1", "move 4" }.Contains(command))
+            if (numbers.Contains(double.NaN) || !new[] { "wait 1", "use 1", "press 1", "move 4" }.Contains(command))
             {
                 output.WriteLine($"unknown command: {line}");
                 return;
@@ -82,8 +81,15 @@ namespace Example
                 output.WriteLine($"unknown id: {words[1]}");
                 return;
             }
+            if (command == "press 1" && !(target is ButtonWrapper))
+            {
+                output.WriteLine($"not a button: {id}");
+                return;
+            }
             if (command == "use 1")
                 target.GetBehaviour<InteractionBehaviour>().Use("hand");
+            else if (command == "press 1")
+                ((ButtonWrapper)target).Press();
             else
                 target.GetGameObject().position = new Vector3((float)numbers[1], (float)numbers[2], (float)numbers[3]);
             Advance(1);
@@ -111,7 +117,7 @@ namespace Example
         private void Report(bool where)
         {
             var now = State();
-            foreach (var (id, state) in now.Where(item => seen.ContainsKey(item.Key)))
+            foreach (var (id, state) in now.OrderBy(item => item.Key))
             {
                 var was = seen[id];
                 if (!where && state.active != was.active)
@@ -135,10 +141,21 @@ namespace Example
 
         private static void Scene15()
         {
+            Place<PlayerWrapper>(true, 2);
+            Place<ObjectWrapper, VarwinObject>(3, -33, 0, 17);
             Place<SMEnvMeteor01Wrapper, VarwinObject>(4, -33, 0, 12.5f);
-            Place<ObjectWrapper>(true, 25, 51, 114, 115, 116, 117, 127);
+            Place<TextWrapper>(true, 6, 8, 10, 16, 23);
+            Place<ZoneWrapper, Zone>(11, -33, 0, 14.5f);
+            Place<ZoneWrapper, Zone>(18, -40, 1.3f, 8);
+            Place<ZoneWrapper, Zone>(130, 10, 0, 0);
+            Place<ZoneWrapper, Zone>(134, 20, 0, 0, active: false);
+            Place<ObjectWrapper>(true, 13, 14, 15, 25, 26, 27, 51, 114, 115, 116, 117, 127);
+            Place<ObjectWrapper>(false, 29, 31, 34, 36, 37, 78, 128, 131, 133, 63);
+            Place<ButtonWrapper>(true, 40, 42, 44, 46, 48, 50);
+            Place<ButtonWrapper>(false, 38, 129);
             Place<LungsWrapper, VarwinObject>(20, -43, 1.3f, 7.5f, 25);
             Place<HeartWrapper, VarwinObject>(21, -43, 1.3f, 8, 25);
+            Place<ObjectWrapper, VarwinObject>(22, -43, 1.3f, 8.5f, 25);
             Place<LiverWrapper, VarwinObject>(24, -43, 1.3f, 9, 25);
             Place<SMPropPipes01Wrapper, VarwinObject>(201, parent: 51, active: false);
             Place<SMPropSolarPanel02Wrapper, VarwinObject>(202, parent: 51, active: false);

@@ -14,6 +14,15 @@ namespace Tests
         }
 
         [Fact]
+        public void UnknownCommandsAndIdsAreSaidAndTheRunGoesOn()
+        {
+            var scene = new Session(17);
+
+            Assert.Equal(new[] { "unknown command: jump 3", "unknown id: 99", "not a button: 3" }, scene.Do("jump 3", "use 99", "press 3"));
+            Assert.False(scene.Host.Ended);
+        }
+
+        [Fact]
         public void PlantingSixSeedsGrowsThePlantsAndLoadsTheNextScene()
         {
             var scene = new Session(16);
@@ -24,7 +33,7 @@ namespace Tests
             Assert.Equal(new[] { "hidden 15", "text 18: Посажено семян: 6Отлично! Теперь подождите когда они прорастут", "moved 15: (5.00, 0.00, 5.00)" },
                 scene.Do("move 15 5 0 5"));
             Assert.Empty(scene.Do("wait 2.9"));
-            Assert.Equal(new[] { "shown 201", "shown 202", "shown 73", "moved 2: (-30.00, 0.00, 10.00)" }, scene.Do("wait 0.1"));
+            Assert.Equal(new[] { "shown 73", "shown 201", "shown 202", "moved 2: (-30.00, 0.00, 10.00)" }, scene.Do("wait 0.1"));
             Assert.Equal(new[] { "load scene b273c25f-5158-469a-96c4-88f08bac0ae8" }, scene.Do("wait 5"));
         }
     }

@@ -58,8 +58,7 @@ namespace Varwin
             logger.Log("H{tsX2dBfea-6o/{xCFD");
             // Both lookups take the question's index plus one, so this call and the next read the
             // same position; GetItem receives that shifted position with its final flag set to
-            // true. The values go into Isp_predmet and Isp_vopros only, while Voprosi and Predmeti
-            // stay as they are.
+            // true, so the answered object and its question are taken off Predmeti and Voprosi.
             Isp_predmet.Value = VList.GetItem(Predmeti.Value, VList.GetItemIndexOf(Voprosi.Value, Sluchainii_vopros.Value) + 1, true);
             logger.Log("BPi77GnrLCtws5jja}hR");
             Isp_vopros.Value = VList.GetItem(Voprosi.Value, VList.GetItemIndexOf(Voprosi.Value, Sluchainii_vopros.Value) + 1, true);
@@ -560,9 +559,8 @@ namespace Varwin
                 logger.Log("{/usOjxC#5}b[oaK|e8)");
                 yield return StartCoroutine(Udalenie_iz_spiska());
                 logger.Log("Ab9U1f=P4jS4PaPSuGxz");
-                // Voprosi is never shrunk in the shown code, so its Count is four here and a fresh
-                // question is always generated after a correct answer, possibly the same one
-                // again, because GetRandomItem picks from the full list.
+                // The answered question has just been taken off Voprosi, so a fresh question is
+                // generated only while any is left.
                 if (VCompare.NotEmpty(VCompare.NotEquals(Voprosi.Value.Count, 0)))
                 {
                     logger.Log(".nNWwYxIVs}hVT9$I+9!");

@@ -32,5 +32,15 @@ namespace Varwin.Core.Behaviours.ConstructorLib
 
     public class VisualizationBehaviour : MonoBehaviour
     {
+        public IEnumerator SmoothlyChangeColor(Color color, float duration)
+        {
+            var from = gameObject.color;
+            var frames = Math.Max(1, (int)Math.Round(duration * Engine.FramesPerSecond));
+            for (var frame = 1; frame <= frames; frame++)
+            {
+                gameObject.color = Color.Lerp(from, color, (float)frame / frames);
+                yield return null;
+            }
+        }
     }
 }

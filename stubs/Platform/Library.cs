@@ -1,5 +1,5 @@
 // Stand-in for the VR platform's library of object types that the scene logics reach through
-// dynamic and by event name: a plain object, a text, the player and a zone.
+// dynamic and by event name: a plain object, a text, a button, the player and a zone.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -25,6 +25,17 @@ namespace Varwin.Types
         public string Text { get; private set; }
 
         public void SetTextBlockly(object text) => Text = VString.ConvertToString(text);
+    }
+
+    public class ButtonWrapper : ObjectWrapper
+    {
+        public ButtonWrapper(GameObject gameObject) : base(gameObject)
+        {
+        }
+
+        public event Action<Wrapper> ButtonPressed;
+
+        public void Press() => ButtonPressed?.Invoke(this);
     }
 
     public class PlayerWrapper : ObjectWrapper
