@@ -43,8 +43,8 @@ namespace Tests
             foreach (var (shape, name) in new[] { (15, "Куб"), (13, "Пирамида"), (14, "Цилиндр") })
             {
                 Assert.Contains($"text 16: {name}", scene.Do($"use {shape}"));
-                Assert.Contains($"colour {shape}: (0.10, 0.80, 0.99, 1.00)", scene.Do("wait 2.96"));
-                Assert.Contains($"colour {shape}: (0.99, 0.99, 0.99, 1.00)", scene.Do("wait 3.1"));
+                Assert.Contains($"colour {shape}: (0.10, 0.80, 0.99, 1.00)", scene.Do("wait 2.98"));
+                Assert.Contains($"colour {shape}: (0.99, 0.99, 0.99, 1.00)", scene.Do("wait 3"));
             }
         }
 

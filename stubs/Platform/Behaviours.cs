@@ -38,8 +38,8 @@ namespace Varwin.Core.Behaviours.ConstructorLib
             var frames = Math.Max(1, (int)Math.Round(duration * Engine.FramesPerSecond));
             for (var frame = 1; frame <= frames; frame++)
             {
-                gameObject.color = Color.Lerp(from, color, (float)frame / frames);
                 yield return null;
+                gameObject.color = Color.Lerp(from, color, (float)frame / frames);
             }
         }
     }
