@@ -54,8 +54,6 @@ namespace UnityEngine
     {
         public GameObject gameObject { get; internal set; }
 
-        public T GetComponent<T>() => gameObject.GetComponent<T>();
-
         public T GetComponentInChildren<T>(bool includeInactive) => Find<T>(gameObject, includeInactive);
 
         private static T Find<T>(GameObject gameObject, bool includeInactive)

@@ -53,8 +53,9 @@ namespace Varwin
                 {
                     var oldValue = this.value;
                     this.value = value;
-                    foreach (var handler in ValueChanged?.GetInvocationList().Cast<ValueChangedHandler>() ?? Enumerable.Empty<ValueChangedHandler>())
-                        logic.StartCoroutine(handler(oldValue, value));
+                    if (ValueChanged != null)
+                        foreach (ValueChangedHandler handler in ValueChanged.GetInvocationList())
+                            logic.StartCoroutine(handler(oldValue, value));
                 }
             }
         }

@@ -60,7 +60,7 @@ namespace Varwin
         /// Makes an object with a descriptor and the type's component, builds the type's wrapper
         /// with it and registers that under the id.
         /// </summary>
-        public static TWrapper Place<TWrapper, TObject>(int id, Vector3 position, int parent = 0, bool active = true)
+        public static void Place<TWrapper, TObject>(int id, Vector3 position, int parent = 0, bool active = true)
             where TWrapper : Wrapper where TObject : VarwinObject
         {
             var gameObject = new GameObject(id.ToString()) { position = position };
@@ -68,10 +68,8 @@ namespace Varwin
                 gameObject.SetParent(items[parent].GetGameObject());
             gameObject.AddComponent<VarwinObjectDescriptor>();
             gameObject.AddComponent<TObject>();
-            var wrapper = (TWrapper)Activator.CreateInstance(typeof(TWrapper), gameObject);
-            items[id] = wrapper;
+            items[id] = (Wrapper)Activator.CreateInstance(typeof(TWrapper), gameObject);
             gameObject.SetActive(active);
-            return wrapper;
         }
     }
 }
