@@ -24,6 +24,7 @@ namespace Tests
             var back = scene.Do("wait 5");
             Assert.Contains("shown 3", back);
             Assert.Contains("moved 3: (-30.00, 0.20, 17.00)", back);
+            Assert.Contains("text 6: Уборка начинается", back);
         }
 
         [Fact]

@@ -1,3 +1,5 @@
+using UnityEngine;
+using Varwin;
 using Xunit;
 
 namespace Tests
@@ -35,6 +37,16 @@ namespace Tests
             Assert.Empty(scene.Do("wait 2.9"));
             Assert.Equal(new[] { "shown 73", "shown 201", "shown 202", "moved 2: (-30.00, 0.00, 10.00)" }, scene.Do("wait 0.1"));
             Assert.Equal(new[] { "load scene b273c25f-5158-469a-96c4-88f08bac0ae8" }, scene.Do("wait 5"));
+        }
+
+        [Fact]
+        public void AnObjectEnteringWithASeedIsNeitherHiddenNorCounted()
+        {
+            var scene = new Session(16);
+            Collection.Get(2).GetGameObject().position = new Vector3(5, 0, 5);
+
+            Assert.Equal(new[] { "hidden 5", "text 18: Посажено семян: 1", "moved 2: (5.00, 0.00, 5.00)", "moved 5: (5.00, 0.00, 5.00)" },
+                scene.Do("move 5 5 0 5"));
         }
     }
 }

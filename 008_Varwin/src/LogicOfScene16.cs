@@ -26,16 +26,16 @@ namespace Varwin
 			IBlocklyLogger logger = BlocklyLogger.EnterScope("x0BKTvo!VXjxSWaLM_@2");
 			logger.Log(";=/vI#1a8~yO0YVMIv?D");
 			if (VCompare.NotEmpty(
-				VCompare.NotEmpty(((dynamic)Collection.Get(17)).IsContainObject(Collection.Get(7)))
+				VCompare.NotEmpty(VCompare.Equals(zoneTarget, Collection.Get(7)))
 				|| VCompare.NotEmpty(
-					VCompare.NotEmpty(((dynamic)Collection.Get(17)).IsContainObject(Collection.Get(11)))
+					VCompare.NotEmpty(VCompare.Equals(zoneTarget, Collection.Get(11)))
 					|| VCompare.NotEmpty(
-						VCompare.NotEmpty(((dynamic)Collection.Get(17)).IsContainObject(Collection.Get(5)))
+						VCompare.NotEmpty(VCompare.Equals(zoneTarget, Collection.Get(5)))
 						|| VCompare.NotEmpty(
-							VCompare.NotEmpty(((dynamic)Collection.Get(17)).IsContainObject(Collection.Get(13)))
+							VCompare.NotEmpty(VCompare.Equals(zoneTarget, Collection.Get(13)))
 							|| VCompare.NotEmpty(
-								VCompare.NotEmpty(((dynamic)Collection.Get(17)).IsContainObject(Collection.Get(9)))
-								|| VCompare.NotEmpty(((dynamic)Collection.Get(17)).IsContainObject(Collection.Get(15)))))))))
+								VCompare.NotEmpty(VCompare.Equals(zoneTarget, Collection.Get(9)))
+								|| VCompare.NotEmpty(VCompare.Equals(zoneTarget, Collection.Get(15)))))))))
 			{
 				logger.Log("b;PTM~{@hiIab4^%6;?V");
 				zoneTarget.Deactivate();

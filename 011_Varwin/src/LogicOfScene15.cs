@@ -257,14 +257,11 @@ namespace Varwin
             while(true)
             {
                 logger.Log("/`bHtRjAZ.bh?WsUj@Kl");
-                // WaitWhile resumes only when taimer converts to false, which for a number means
-                // it has reached zero; the counter starts at 4, so the first cleanup begins about
-                // four seconds after Setup.
-                yield return new WaitWhile(() => DynamicCast.ConvertToBoolean(taimer.Value));
+                // WaitWhile resumes once taimer is at or below zero; the counter starts at 4, so the
+                // first cleanup begins about four seconds after Setup, and as TimerCountdown keeps
+                // subtracting after zero, each later pass starts right after the previous one.
+                yield return new WaitWhile(() => !VCompare.LessOrEquals(taimer.Value, 0));
                 logger.Log("za7W_0rdxc}uUzs/6#Qr");
-                // TimerCountdown keeps subtracting after zero, so taimer goes to -1, -2 and onward
-                // and stays truthy; after the first pass this loop therefore waits forever and the
-                // cleanup runs once unless taimer is set back to zero elsewhere.
                 if (VCompare.NotEmpty(VCompare.LessOrEquals(taimer.Value, 0)))
                 {
                     logger.Log("SW_^51vI]w0vRkMWE(E7");

@@ -40,8 +40,6 @@ namespace Varwin
     {
         public static float ConvertToFloat(object value) => Convert.ToSingle(value, CultureInfo.InvariantCulture);
 
-        public static bool ConvertToBoolean(object value) => value is bool flag ? flag : value != null && ConvertToFloat(value) != 0;
-
         public static Vector3 ConvertToVector3(object x, object y, object z) => new Vector3(ConvertToFloat(x), ConvertToFloat(y), ConvertToFloat(z));
     }
 
