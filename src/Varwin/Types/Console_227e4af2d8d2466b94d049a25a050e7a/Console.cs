@@ -26,7 +26,7 @@ namespace Varwin.Types.Console_227e4af2d8d2466b94d049a25a050e7a
 			VarwinObjectDescriptor = gameObject.GetComponent<Varwin.Public.VarwinObjectDescriptor>();
 			// GetComponentInChildren with true also searches inactive children; the cast throws if
 			// the first VarwinObject found is not this Console type.
-			Console = (Varwin.Types.Console_227e4af2d8d2466b94d049a25a050e7a.Console) VarwinObjectDescriptor.GetComponentInChildren<Varwin.Public.VarwinObject>(true);
+			Console = (Console) VarwinObjectDescriptor.GetComponentInChildren<Varwin.Public.VarwinObject>(true);
 		}
 	}
 }

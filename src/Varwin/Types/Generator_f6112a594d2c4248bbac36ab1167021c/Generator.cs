@@ -23,7 +23,7 @@ namespace Varwin.Types.Generator_f6112a594d2c4248bbac36ab1167021c
             VarwinObjectDescriptor = gameObject.GetComponent<global::Varwin.Public.VarwinObjectDescriptor>();
             // The cast throws InvalidCastException if the first VarwinObject found, inactive ones
             // included, is not a Generator; a missing one yields null.
-            Generator_0 = (global::Varwin.Types.Generator_f6112a594d2c4248bbac36ab1167021c.Generator)this.VarwinObjectDescriptor.GetComponentInChildren<global::Varwin.Public.VarwinObject>(true);
+            Generator_0 = (Generator)VarwinObjectDescriptor.GetComponentInChildren<global::Varwin.Public.VarwinObject>(true);
         }
     }
 }

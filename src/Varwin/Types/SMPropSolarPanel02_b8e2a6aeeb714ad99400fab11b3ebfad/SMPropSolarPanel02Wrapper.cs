@@ -7,7 +7,7 @@ namespace Varwin.Types.SMPropSolarPanel02_b8e2a6aeeb714ad99400fab11b3ebfad
 	{
 		public SMPropSolarPanel02Wrapper(GameObject gameObject) : base (gameObject)
 		{
-			// Throws if the component is missing, since line 15 dereferences the result.
+			// A missing descriptor gives null here, and the lookup below it then throws.
 			VarwinObjectDescriptor = gameObject.GetComponent<Varwin.Public.VarwinObjectDescriptor>();
 			// Searches inactive children too (true), so the object is found even when disabled at
 			// load.

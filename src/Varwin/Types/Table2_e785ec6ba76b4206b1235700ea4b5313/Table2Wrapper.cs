@@ -13,7 +13,7 @@ namespace Varwin.Types.Table2_e785ec6ba76b4206b1235700ea4b5313
 
             // Passing true also searches inactive children; the cast throws if the first
             // VarwinObject found is not a Table2.
-            Table2_0 = (Varwin.Types.Table2_e785ec6ba76b4206b1235700ea4b5313.Table2) VarwinObjectDescriptor.GetComponentInChildren<VarwinObject>(true);
+            Table2_0 = (Table2) VarwinObjectDescriptor.GetComponentInChildren<VarwinObject>(true);
         }
     }
 }
