@@ -24,9 +24,9 @@ namespace Varwin
             IBlocklyLogger logger;
             logger = BlocklyLogger.EnterScope(".fv=VuW:M~Wq|V#J6-NZ");
             logger.Log("BiW1lM8o1z#/JRy9k9x1");
-            yield return StartCoroutine(obekt.GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.VisualizationBehaviour>().SmoothlyChangeColor(new Color(0.1f, 0.8f, 0.99f, 1f), 3));
+            yield return StartCoroutine(obekt.GetBehaviour<VisualizationBehaviour>().SmoothlyChangeColor(new Color(0.1f, 0.8f, 0.99f, 1f), 3));
             logger.Log("]b:(JDaTbI6O|B3`qHaU");
-            yield return StartCoroutine(obekt.GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.VisualizationBehaviour>().SmoothlyChangeColor(new Color(0.99f, 0.99f, 0.99f, 1f), 3));
+            yield return StartCoroutine(obekt.GetBehaviour<VisualizationBehaviour>().SmoothlyChangeColor(new Color(0.99f, 0.99f, 0.99f, 1f), 3));
             BlocklyLogger.ExitScope(logger);
             yield return null;
         }
@@ -38,13 +38,13 @@ namespace Varwin
             IBlocklyLogger logger;
             logger = BlocklyLogger.EnterScope("s6hVWg,,V94-=pVX,r[~");
             logger.Log("H,A/{0$_(,Sj*4z_T(ry");
-            Collection.Get(20).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>().SetPosition(DynamicCast.ConvertToVector3((-43), 1.3, 7.5));
+            Collection.Get(20).GetBehaviour<MotionBehaviour>().SetPosition(DynamicCast.ConvertToVector3((-43), 1.3, 7.5));
             logger.Log("?5D.8MI5D@K,p3Dh@)Y0");
-            Collection.Get(21).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>().SetPosition(DynamicCast.ConvertToVector3((-43), 1.3, 8));
+            Collection.Get(21).GetBehaviour<MotionBehaviour>().SetPosition(DynamicCast.ConvertToVector3((-43), 1.3, 8));
             logger.Log("q=V}s@fV5rS_yu`DoItS");
-            Collection.Get(22).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>().SetPosition(DynamicCast.ConvertToVector3((-43), 1.3, 8.5));
+            Collection.Get(22).GetBehaviour<MotionBehaviour>().SetPosition(DynamicCast.ConvertToVector3((-43), 1.3, 8.5));
             logger.Log("`b*3`psJq_AvVPRQjLhA");
-            Collection.Get(24).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>().SetPosition(DynamicCast.ConvertToVector3((-43), 1.3, 9));
+            Collection.Get(24).GetBehaviour<MotionBehaviour>().SetPosition(DynamicCast.ConvertToVector3((-43), 1.3, 9));
             BlocklyLogger.ExitScope(logger);
             yield return null;
         }
@@ -271,7 +271,7 @@ namespace Varwin
                     logger.Log("ws0$(U);wa/u@Ksfr;o(");
                     // This step is awaited so object 4 reaches object 3 before both start lifting
                     // together.
-                    yield return StartCoroutine(Collection.Get(4).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>().MoveToObjectAtSpeed(Collection.Get(3), 3));
+                    yield return StartCoroutine(Collection.Get(4).GetBehaviour<MotionBehaviour>().MoveToObjectAtSpeed(Collection.Get(3), 3));
                     logger.Log("/2)1#-LCo[h:.k27q_`x");
                     yield return new WaitForSecondsRealtime(DynamicCast.ConvertToFloat(1));
                     logger.Log("{+/YWLcF8]5(BN9nn.S^");
@@ -279,16 +279,16 @@ namespace Varwin
                     // Objects 4 and 3 are started toward the same point at the same speed without
                     // waiting, so they travel side by side; the three second wait that follows
                     // gives them time to arrive.
-                    StartCoroutine(Collection.Get(4).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>().MoveToCoordinatesAtSpeed(DynamicCast.ConvertToVector3((-33), 3, 17), 3));
+                    StartCoroutine(Collection.Get(4).GetBehaviour<MotionBehaviour>().MoveToCoordinatesAtSpeed(DynamicCast.ConvertToVector3((-33), 3, 17), 3));
                     logger.Log("R..dyf6BoxVakD`TPq[^");
                     logger.Log("WO35JqYJX=er$A;Qkvu3");
-                    StartCoroutine(Collection.Get(3).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>().MoveToCoordinatesAtSpeed(DynamicCast.ConvertToVector3((-33), 3, 17), 3));
+                    StartCoroutine(Collection.Get(3).GetBehaviour<MotionBehaviour>().MoveToCoordinatesAtSpeed(DynamicCast.ConvertToVector3((-33), 3, 17), 3));
                     logger.Log("YD/?Izn2@jswTBa_Nq9G");
                     yield return new WaitForSecondsRealtime(DynamicCast.ConvertToFloat(3));
                     logger.Log("ppa.ozB~YHb36lDF8G!k");
                     // Lowering object 3 to height 0 is awaited so it is hidden only after it has
                     // landed.
-                    yield return StartCoroutine(Collection.Get(3).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>().MoveToCoordinatesAtSpeed(DynamicCast.ConvertToVector3((-33), 0, 17), 3));
+                    yield return StartCoroutine(Collection.Get(3).GetBehaviour<MotionBehaviour>().MoveToCoordinatesAtSpeed(DynamicCast.ConvertToVector3((-33), 0, 17), 3));
                     logger.Log("DR7N?0%${fMQDhwF0}fq");
                     yield return new WaitForSecondsRealtime(DynamicCast.ConvertToFloat(1));
                     logger.Log("LjkV%^F;.b+[ge_LIF;%");
@@ -306,7 +306,7 @@ namespace Varwin
                     logger.Log("/$zthNs[4rgz}t[r%mV7");
                     // Object 3 is placed at its new spot while still hidden and activated only
                     // afterward, so it never appears in motion.
-                    Collection.Get(3).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>().SetPosition(DynamicCast.ConvertToVector3((-30), 0.2, 17));
+                    Collection.Get(3).GetBehaviour<MotionBehaviour>().SetPosition(DynamicCast.ConvertToVector3((-30), 0.2, 17));
                     logger.Log("jaKo|[n:mv_4%#+MO*?V");
                     Collection.Get(3).Activate();
                 }
@@ -337,7 +337,7 @@ namespace Varwin
             IBlocklyLogger logger;
             logger = BlocklyLogger.EnterScope("R|#5;0RfN_H-ls+1tmxw");
             logger.Log("*|-ZyVMq+)aDzw)!VK..");
-            LogicUtils.AddEventHandler(this, Collection.Get(15).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.InteractionBehaviour>(), "OnObjectUsed", "OnObjectUsedHandler1");
+            LogicUtils.AddEventHandler(this, Collection.Get(15).GetBehaviour<InteractionBehaviour>(), "OnObjectUsed", "OnObjectUsedHandler1");
             BlocklyLogger.ExitScope(logger);
             yield return null;
         }
@@ -357,7 +357,7 @@ namespace Varwin
             IBlocklyLogger logger;
             logger = BlocklyLogger.EnterScope("5@QJo$yt9eg:YiR+8fTr");
             logger.Log("#uam{h^|JkPsZ!c_M0L7");
-            LogicUtils.AddEventHandler(this, Collection.Get(13).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.InteractionBehaviour>(), "OnObjectUsed", "OnObjectUsedHandler2");
+            LogicUtils.AddEventHandler(this, Collection.Get(13).GetBehaviour<InteractionBehaviour>(), "OnObjectUsed", "OnObjectUsedHandler2");
             BlocklyLogger.ExitScope(logger);
             yield return null;
         }
@@ -367,7 +367,7 @@ namespace Varwin
             IBlocklyLogger logger;
             logger = BlocklyLogger.EnterScope(")p32[.Xz~4Nj~R_bF`y`");
             logger.Log("!tyy4Ksb$4P8?01sYpiW");
-            LogicUtils.AddEventHandler(this, Collection.Get(14).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.InteractionBehaviour>(), "OnObjectUsed", "OnObjectUsedHandler3");
+            LogicUtils.AddEventHandler(this, Collection.Get(14).GetBehaviour<InteractionBehaviour>(), "OnObjectUsed", "OnObjectUsedHandler3");
             BlocklyLogger.ExitScope(logger);
             yield return null;
         }
@@ -387,7 +387,7 @@ namespace Varwin
             IBlocklyLogger logger;
             logger = BlocklyLogger.EnterScope("-S)0a|REUZ/hY-:3GLJV");
             logger.Log(")97dW6p{{.?=tw.C}],5");
-            LogicUtils.AddEventHandler(this, Collection.Get(27).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.InteractionBehaviour>(), "OnObjectUsed", "OnObjectUsedHandler4");
+            LogicUtils.AddEventHandler(this, Collection.Get(27).GetBehaviour<InteractionBehaviour>(), "OnObjectUsed", "OnObjectUsedHandler4");
             BlocklyLogger.ExitScope(logger);
             yield return null;
         }
@@ -397,7 +397,7 @@ namespace Varwin
             IBlocklyLogger logger;
             logger = BlocklyLogger.EnterScope("E*|}u=ttsYOl1pzL$N%`");
             logger.Log("(:`ZiWHf,Vh,$W^{$n9H");
-            LogicUtils.AddEventHandler(this, Collection.Get(34).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.InteractionBehaviour>(), "OnObjectUsed", "OnObjectUsedHandler5");
+            LogicUtils.AddEventHandler(this, Collection.Get(34).GetBehaviour<InteractionBehaviour>(), "OnObjectUsed", "OnObjectUsedHandler5");
             BlocklyLogger.ExitScope(logger);
             yield return null;
         }
@@ -407,7 +407,7 @@ namespace Varwin
             IBlocklyLogger logger;
             logger = BlocklyLogger.EnterScope("Uq#h6v-%Q,Cwz8wu^/ta");
             logger.Log("OrOxltcB0oI)au(Z}*})");
-            LogicUtils.AddEventHandler(this, Collection.Get(36).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.InteractionBehaviour>(), "OnObjectUsed", "OnObjectUsedHandler6");
+            LogicUtils.AddEventHandler(this, Collection.Get(36).GetBehaviour<InteractionBehaviour>(), "OnObjectUsed", "OnObjectUsedHandler6");
             BlocklyLogger.ExitScope(logger);
             yield return null;
         }

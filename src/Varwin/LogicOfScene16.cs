@@ -60,10 +60,10 @@ namespace Varwin
 				logger.Log("e*2^@xGP7GLxKm=MQ,F)");
 				// Every child under object 71 is shown, so the sprouted plants are whatever
 				// children that object has, however many.
-				foreach (var __item in Collection.GetChildren(Collection.Get(71)))
+				foreach (var item in Collection.GetChildren(Collection.Get(71)))
 				{
 					logger.Log("VF^Y.$b~+}u7-=b]}=ZE");
-					__item.Activate();
+					item.Activate();
 				}
 				logger.Log("O2.6QGA..!-y=r.}FV2+");
 				Collection.Get(73).Activate();
@@ -120,7 +120,7 @@ namespace Varwin
 		
 		protected override void Setup()
 		{
-			posazheno.ValueChanged += new SceneLogic.LogicVariable.ValueChangedHandler(OnValueChanged__posazheno);
+			posazheno.ValueChanged += OnValueChanged__posazheno;
 			StartCoroutine(InitEventHandlers());
 		}
 		
