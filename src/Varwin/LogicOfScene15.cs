@@ -163,13 +163,13 @@ namespace Varwin
             StartCoroutine(SubscribeTransition2Used());
             StartCoroutine(SubscribeTransition3Used());
             StartCoroutine(SubscribeTransition4Used());
-            StartCoroutine(SubscribeInsertButton());
-            StartCoroutine(SubscribeSecondInsertButton());
-            StartCoroutine(SubscribeOpenButton());
-            StartCoroutine(SubscribeSettingsButton());
-            StartCoroutine(SubscribeTransferButton());
-            StartCoroutine(SubscribeCleanupButton());
-            StartCoroutine(SubscribeLoadButton());
+            StartCoroutine(SubscribeButton38());
+            StartCoroutine(SubscribeButton40());
+            StartCoroutine(SubscribeButton46());
+            StartCoroutine(SubscribeButton42());
+            StartCoroutine(SubscribeButton48());
+            StartCoroutine(SubscribeButton44());
+            StartCoroutine(SubscribeButton50());
             StartCoroutine(SubscribeBackButton());
             StartCoroutine(MenuReturnLoop());
         }
@@ -412,7 +412,7 @@ namespace Varwin
             yield return null;
         }
         
-        private IEnumerator SubscribeInsertButton()
+        private IEnumerator SubscribeButton38()
         {
             IBlocklyLogger logger;
             logger = BlocklyLogger.EnterScope("g:3bmy.x#k3[P?$ZAhpu");
@@ -422,7 +422,7 @@ namespace Varwin
             yield return null;
         }
         
-        private IEnumerator SubscribeSecondInsertButton()
+        private IEnumerator SubscribeButton40()
         {
             IBlocklyLogger logger;
             logger = BlocklyLogger.EnterScope("PT8lIhXs%twj0LunnZ(:");
@@ -432,7 +432,7 @@ namespace Varwin
             yield return null;
         }
         
-        private IEnumerator SubscribeOpenButton()
+        private IEnumerator SubscribeButton46()
         {
             IBlocklyLogger logger;
             logger = BlocklyLogger.EnterScope(":{|I8h^sg*892Hb)OsUt");
@@ -442,7 +442,7 @@ namespace Varwin
             yield return null;
         }
         
-        private IEnumerator SubscribeSettingsButton()
+        private IEnumerator SubscribeButton42()
         {
             IBlocklyLogger logger;
             logger = BlocklyLogger.EnterScope("-j:c,?P2XI{jnBdU0Ub@");
@@ -452,7 +452,7 @@ namespace Varwin
             yield return null;
         }
         
-        private IEnumerator SubscribeTransferButton()
+        private IEnumerator SubscribeButton48()
         {
             IBlocklyLogger logger;
             logger = BlocklyLogger.EnterScope(";41pxx)8])xF2yPU,:@]");
@@ -462,7 +462,7 @@ namespace Varwin
             yield return null;
         }
         
-        private IEnumerator SubscribeCleanupButton()
+        private IEnumerator SubscribeButton44()
         {
             IBlocklyLogger logger;
             logger = BlocklyLogger.EnterScope("}/|px6K~mM?oQ0{L1fE]");
@@ -472,7 +472,7 @@ namespace Varwin
             yield return null;
         }
         
-        private IEnumerator SubscribeLoadButton()
+        private IEnumerator SubscribeButton50()
         {
             IBlocklyLogger logger;
             logger = BlocklyLogger.EnterScope("XFz{.?2tMl~[9D#-I|}9");
